@@ -1,0 +1,16 @@
+using System;
+using System.Web.UI;
+
+namespace MileageStats.Web.Views.Vehicle
+{
+    public partial class List : System.Web.UI.UserControl
+    {
+        /// <summary>
+        /// Rebinding the list pushes its panel so the new selection styling reaches the browser.
+        /// </summary>
+        protected void List_DataBound(object sender, EventArgs e)
+        {
+            Content.Update();
+        }
+    }
+}

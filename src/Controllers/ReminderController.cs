@@ -23,10 +23,9 @@ namespace MileageStats.Web.Controllers
                 .ThenBy(reminder => reminder.DueDate)
                 .ToList();
             // A missing or stale id, such as one from another vehicle, falls back to the first
-            // reminder and is written to the bag. First() throws when the vehicle has no open
-            // reminders.
+            // reminder, if any, and is written to the bag.
             if (!reminderId.HasValue || reminders.Where(r => r.ReminderId == reminderId).FirstOrDefault() == null)
-                StateContext.Bag.reminderId = reminderId = reminders.First().ReminderId;
+                StateContext.Bag.reminderId = reminderId = reminders.FirstOrDefault()?.ReminderId;
             
             // Update the CSS of all reminders
             foreach(var reminder in reminders)
@@ -38,12 +37,12 @@ namespace MileageStats.Web.Controllers
             return reminders;
         }
 
-        public Reminder Details(string layout, int vehicleId, int reminderId)
+        public Reminder Details(string layout, int vehicleId, int? reminderId)
         {
             if (layout != "reminders") return null;
 
             // Matching on vehicle too keeps a reminder id from another vehicle from loading.
-            return _Repository.Reminders.Single(f => f.VehicleId == vehicleId && f.ReminderId == reminderId);
+            return _Repository.Reminders.SingleOrDefault(f => f.VehicleId == vehicleId && f.ReminderId == reminderId);
         }
     }
 }

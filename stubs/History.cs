@@ -1,7 +1,6 @@
-// Stand-in for ScriptManager's browser history members (HistoryEventArgs, EnableHistory, Navigate,
-// AddHistoryPoint, IsNavigating), which Mono's System.Web.Extensions and its scripts lack. Web.config maps
-// <asp:ScriptManager> to HistoryScriptManager. A history point becomes the page's location.hash; when Back or
-// Forward brings another hash, the page posts it back to the ScriptManager, which raises Navigate.
+// Stand-in for ScriptManager's browser history members, which Mono lacks; Web.config maps <asp:ScriptManager> to
+// HistoryScriptManager. A history point becomes location.hash; when Back or Forward brings another hash, the page
+// posts it back to the ScriptManager, which raises Navigate.
 using System.Collections.Specialized;
 
 namespace System.Web.UI

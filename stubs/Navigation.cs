@@ -1,7 +1,5 @@
-// Stand-in for the navigation library that the site imports as "using Navigation;" (no registry serves it).
-// It holds only what the site calls: states read from StateInfo.config and mapped to page routes, the current
-// request's navigation data as a dynamic bag (from the URL on a plain request, from a hidden field on a
-// postback), redirects, history points, a select parameter for data sources and a link that navigates.
+// Stand-in for the navigation library behind "using Navigation;", which no registry serves: only what the site
+// calls, and the parameter and link that its views need.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -23,11 +21,11 @@ namespace Navigation
         private static Dictionary<string, Type> _Types = new Dictionary<string, Type>();
         private static Regex _Segment = new Regex(@"\{(\w+)\}");
 
-        /// <summary>
-        /// Maps a page route for each state; every segment of a route may be left out.
-        /// </summary>
+        // A page route for each state of StateInfo.config; every segment of a route may be left out
         public static void AddStateRoutes(RouteCollection routes)
         {
+            // The handlers of WebResource.axd and ScriptResource.axd are no state
+            routes.Ignore("{resource}.axd/{*pathInfo}");
             foreach (var state in XDocument.Load(HostingEnvironment.MapPath("~/StateInfo.config")).Root.Elements("state"))
             {
                 foreach (var data in state.Elements("data"))
@@ -54,9 +52,7 @@ namespace Navigation
             }
         }
 
-        /// <summary>
-        /// Fills the state's route with the data; data that the route has no segment for goes in the query string.
-        /// </summary>
+        // Data that the route has no segment for goes in the query string
         internal static string GetUrl(string state, NavigationData data)
         {
             var query = data.ToStrings();
@@ -126,10 +122,7 @@ namespace Navigation
 
         internal static string State { get { return (string)HttpContext.Current.Request.RequestContext.RouteData.DataTokens["state"]; } }
 
-        /// <summary>
-        /// The request's data: a postback's from the hidden field that the previous response ended with, a plain
-        /// request's from its URL. Every page response ends with the data in that hidden field.
-        /// </summary>
+        // A postback's data is the hidden field that the previous response ended with, a plain request's its URL's
         internal static NavigationData Data
         {
             get
@@ -174,9 +167,7 @@ namespace Navigation
         }
     }
 
-    /// <summary>
-    /// Select parameter whose value is the current navigation data's item of the same name.
-    /// </summary>
+    // The current navigation data's item of the parameter's name
     public class NavigationDataParameter : Parameter
     {
         protected override object Evaluate(HttpContext context, Control control)
@@ -187,10 +178,8 @@ namespace Navigation
         }
     }
 
-    /// <summary>
-    /// Link to the current state with its NavigationData (e.g. "vehicleId=2") merged over the current data;
-    /// a click posts back and merges it on the server.
-    /// </summary>
+    // A link to the current state with its NavigationData ("vehicleId=2") merged over the current data; a click
+    // posts back and merges it on the server
     public class NavigationLink : HyperLink, IPostBackEventHandler
     {
         public string NavigationData

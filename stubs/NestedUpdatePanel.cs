@@ -1,6 +1,7 @@
-// Stand-in for UpdatePanel's refresh of nested panels: Mono renders a nested panel in a partial postback only when
-// the panel around it is rendered too, so this panel, which Web.config maps <asp:UpdatePanel> to, requires an
-// update whenever a panel inside it does.
+// Stand-in for UpdatePanel's refresh of nested panels, which Mono gets wrong: it renders a nested panel in a
+// partial postback only inside the panel around it, and it lists a nested panel for refresh even when the panel
+// around it brings that one's new content. Web.config maps <asp:UpdatePanel> to this panel, which requires an
+// update when it or a panel inside it changed, unless a panel around it changed.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -10,7 +11,17 @@ namespace System.Web.UI
     {
         protected override bool RequiresUpdate
         {
-            get { return base.RequiresUpdate || Inner(this).Any(panel => panel.RequiresUpdate); }
+            get
+            {
+                for (var outer = Parent; outer != null; outer = outer.Parent)
+                    if ((outer as NestedUpdatePanel)?.Changed == true) return false;
+                return Changed;
+            }
+        }
+
+        private bool Changed
+        {
+            get { return base.RequiresUpdate || Inner(this).Any(panel => panel.Changed); }
         }
 
         private static IEnumerable<NestedUpdatePanel> Inner(Control control)

@@ -127,9 +127,12 @@ namespace Navigation
         {
             get
             {
-                var posted = HttpContext.Current.Request.Form[Field];
-                return (NavigationData)HttpContext.Current.Items[Field]
-                    ?? (Data = posted != null ? new NavigationData(HttpUtility.ParseQueryString(posted)) : UrlData());
+                if (HttpContext.Current.Items[Field] == null)
+                {
+                    var posted = HttpContext.Current.Request.Form[Field];
+                    Data = posted != null ? new NavigationData(HttpUtility.ParseQueryString(posted)) : UrlData();
+                }
+                return (NavigationData)HttpContext.Current.Items[Field];
             }
             set
             {

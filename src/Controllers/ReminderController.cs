@@ -31,7 +31,7 @@ namespace MileageStats.Web.Controllers
             foreach(var reminder in reminders)
             {
                 // Only the selected reminder gets the "selected" class.
-                reminder.Css = "list-item " + (reminder.ReminderId == reminderId.GetValueOrDefault() && reminderId.HasValue ? "selected" : "");
+                reminder.Css = "list-item " + (reminder.ReminderId == reminderId ? "selected" : "");
             }
 
             return reminders;

@@ -25,7 +25,7 @@ namespace MileageStats.Web.Controllers
             {
                 // Only the selected vehicle keeps the full layout; every other one gets "
                 // compact".
-                vehicle.Css = "vehicle section" + (vehicle.VehicleId == vehicleId.GetValueOrDefault() && vehicleId.HasValue ? "" : " compact");
+                vehicle.Css = "vehicle section" + (vehicle.VehicleId == vehicleId ? "" : " compact");
             }
 
             return vehicles;

@@ -23,8 +23,7 @@ namespace MileageStats.Web.Controllers
             // Update the CSS of all vehicles
             foreach(var vehicle in vehicles)
             {
-                // Only the selected vehicle keeps the full layout; every other one gets "
-                // compact".
+                // Only the selected vehicle keeps the full layout; every other one gets "compact".
                 vehicle.Css = "vehicle section" + (vehicle.VehicleId == vehicleId ? "" : " compact");
             }
 

@@ -1,5 +1,4 @@
 using System.Web.UI;
-using System.Data.Linq;
 
 using Navigation;
 

@@ -42,7 +42,7 @@ namespace MileageStats.Web.Controllers
             if (layout != "reminders") return null;
 
             // Matching on vehicle too keeps a reminder id from another vehicle from loading.
-            return _Repository.Reminders.SingleOrDefault(f => f.VehicleId == vehicleId && f.ReminderId == reminderId);
+            return _Repository.Reminders.SingleOrDefault(r => r.VehicleId == vehicleId && r.ReminderId == reminderId);
         }
     }
 }
